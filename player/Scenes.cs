@@ -276,7 +276,9 @@ public static class Scenes
         GameObject loading = Hidden(Img("LoadingImage", ui).gameObject);
         Text timerText = Label("TimerText", ui, 600, 400);
         timerText.color = new Color(0, 0, 0, 1);
-        GameObject moneyUp = Hidden(Img("MoneyUp", ui, -600, 400).gameObject);
+        Button moneyUpButton = Btn("MoneyUp", ui, s.status, "setMoney_UpFlag");
+        moneyUpButton.onClick.AddPersistentListener(moneyUpButton.gameObject, "SetActive", false);
+        GameObject moneyUp = Hidden(moneyUpButton.gameObject);
         moneyUp.transform.localScale = Vector3.zero;
         Image right = Img("RightYajirushi", ui, 900, 0), left = Img("LeftYajirushi", ui, -900, 0);
 

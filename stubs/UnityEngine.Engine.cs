@@ -238,14 +238,11 @@ namespace UnityEngine
         }
 
         // ---------- find
-        /// <summary>Depth first over the scene's roots, then those kept across loads.</summary>
+        /// <summary>Depth first, newest roots first: the scene's own objects before those kept from earlier ones.</summary>
         internal static IEnumerable<GameObject> AllObjects(bool activeOnly)
         {
-            List<GameObject> ordered = new List<GameObject>();
-            foreach (GameObject go in roots) if (!go.keepOnLoad) ordered.Add(go);
-            foreach (GameObject go in roots) if (go.keepOnLoad) ordered.Add(go);
             Stack<GameObject> stack = new Stack<GameObject>();
-            for (int i = ordered.Count - 1; i >= 0; i--) stack.Push(ordered[i]);
+            foreach (GameObject go in roots) stack.Push(go);
             while (stack.Count > 0)
             {
                 GameObject go = stack.Pop();

@@ -88,6 +88,25 @@ public class RoomTests : PlayerTest
     }
 
     [Fact]
+    public void TapAnimationsMoveTurnOrScaleTheCatAndEndWhereTheTweenSays()
+    {
+        RoomWith(1, 2, 3, 4);
+        Vector3 jumpFrom = Where("cat004(Clone)");
+        Run("tap cat001(Clone)", "tap cat002(Clone)", "tap cat003(Clone)", "tap cat004(Clone)", "wait 0.2");
+        Assert.NotEqual(1f, Find("cat001(Clone)").transform.localScale.x);
+        Assert.InRange(Find("cat002(Clone)").transform.localEulerAngles.z, 20f, 60f);
+        Assert.InRange(Find("cat003(Clone)").transform.localScale.x, 0.7f, 0.95f);
+        Assert.True(Where("cat004(Clone)").y > jumpFrom.y + 0.2f);
+        Run("wait 2");
+        Assert.Equal(Vector3.one, Find("cat001(Clone)").transform.localScale);
+        Assert.Equal(0f, Find("cat002(Clone)").transform.localEulerAngles.z, 3);
+        Assert.Equal(-1f, Find("cat003(Clone)").transform.localScale.x);
+        Assert.Equal(jumpFrom.y, Where("cat004(Clone)").y, 4);
+        Assert.Null(Find("cat001(Clone)").GetComponent<iTween>());
+        NoScriptErrors();
+    }
+
+    [Fact]
     public void ThirtyExperienceBringsTheLevelUpPopUp()
     {
         StatusManager.instance.setCurrentCatExp(CatManager.CatTag.Tag_011, 25);

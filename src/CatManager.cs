@@ -80,11 +80,6 @@ public class CatManager : MonoBehaviour
         wrapper = SaveData.GetClass(this.GetType().FullName, new CatListWrapper());
     }
 
-    // Use this for initialization
-    void Start ()
-    {
-    }
-
     /// <summary>
     /// Keeps the list free of duplicates; every change is saved immediately.
     /// </summary>

@@ -13,12 +13,6 @@ public static class SaveData
     // キー → 値 (null なら未読み込み)
     private static Dictionary<string, string> values;
 
-    // Replace keeps the lists built by a wrapper's constructor from being appended to.
-    private static readonly JsonSerializerSettings settings = new JsonSerializerSettings
-    {
-        ObjectCreationHandling = ObjectCreationHandling.Replace
-    };
-
     private static string FilePath
     {
         get { return Application.persistentDataPath + "/savedata.json"; }
@@ -92,7 +86,7 @@ public static class SaveData
     {
         string s;
         if (Values.TryGetValue(key, out s) && s != null) {
-            T value = JsonConvert.DeserializeObject<T>(s, settings);
+            T value = JsonConvert.DeserializeObject<T>(s);
             if (value != null) {
                 return value;
             }
@@ -102,7 +96,7 @@ public static class SaveData
 
     public static void SetClass<T>(string key, T value)
     {
-        Values[key] = JsonConvert.SerializeObject(value, settings);
+        Values[key] = JsonConvert.SerializeObject(value);
     }
 
     public static void Remove(string key)

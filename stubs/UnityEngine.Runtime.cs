@@ -11,8 +11,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get { return Host.deltaTime; } }
-        public static float time { get { return (float)Engine.now; } }
-        public static int frameCount { get { return Engine.frame; } }
     }
 
     public static class Random
@@ -132,10 +130,7 @@ namespace UnityEngine
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class AsyncOperation : YieldInstruction
-    {
-        public bool isDone { get { return Engine.pendingScene == null; } }
-    }
+    public class AsyncOperation : YieldInstruction { }
 
     public interface ICanvasRaycastFilter
     {
@@ -184,8 +179,7 @@ namespace UnityEngine
         }
     }
 
-    public class Renderer : Component { }
-    public sealed class SpriteRenderer : Renderer
+    public sealed class SpriteRenderer : Component
     {
         public Sprite sprite;
         public Color color = Color.white;
@@ -212,14 +206,12 @@ namespace UnityEngine
     {
         public Vector2 velocity;
         public bool isKinematic;
-        public float gravityScale = 1f;
-        public float mass = 1f;
         [NonSerialized] Vector2 force;
         public void AddForce(Vector2 force) { if (!isKinematic) this.force += force; }
         internal void Simulate(float dt)
         {
             if (isKinematic) { force = Vector2.zero; return; }
-            velocity += force / mass * dt + Physics2D.gravity * (gravityScale * dt);
+            velocity += (force + Physics2D.gravity) * dt;
             force = Vector2.zero;
             transform.position += (Vector3)(velocity * dt);
         }

@@ -26,11 +26,17 @@ public static class Program
         }
     }
 
-    /// <summary>What the host does at launch: the scenes and assets, then Title and its first frame.</summary>
+    /// <summary>
+    /// What the host does at launch: the scenes and assets, then Title, whose first frame loads
+    /// Room_01, Room_01's first frame, which starts its scripts and makes the cats, and the frame
+    /// that starts the cats.
+    /// </summary>
     public static void Start()
     {
         Scenes.Register();
         Host.LoadScene("Title");
+        while (Host.ActiveScene == "Title") Host.Frame();
+        Host.Frame();
         Host.Frame();
     }
 
@@ -39,6 +45,7 @@ public static class Program
     {
         string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (w.Length == 0) return;
+        if (w[0] == "show" && w.Length > 2) w = new[] { w[0], line.Trim().Substring(4).Trim() };
         GameObject target = w.Length > 1 ? Host.FindAny(w[1]) : null;
         switch (w[0])
         {

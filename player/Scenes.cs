@@ -443,6 +443,7 @@ public static class Scenes
         sc.AdmobController = s.ad;
 
         sb.ReviewPanel = Panel("ReviewPanel", ui, "ReviewPanelClose");
+        s.book.NewIconForMenu = Img("NewIconForMenu", ui).gameObject;
         fr.Tutorial1_1 = Panel("Tutorial1_1", ui, "Tutorial1_1OK", s.status, "setTutorial1_1Flag");
         fr.Footer = sb.Footer; fr.Summon = summon; fr.SummonButton = sb.SummonButton; fr.Byobu = sb.Byobu; fr.Ray = sb.Ray;
         fr.SummonResultNew = resultNew; fr.SummonResult = result; fr.SummonSetItemBtn = sb.SummonSetItemBtn; fr.ToDictionry = toDic;

@@ -36,8 +36,15 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get { return 1920; } }
-        public static int height { get { return 1080; } }
+        public static int width { get { return Size(0, 1920); } }
+        public static int height { get { return Size(1, 1080); } }
+
+        /// <summary>The SCREEN_SIZE setting, such as 1440x1080; unset, 1920 x 1080.</summary>
+        static int Size(int part, int unset)
+        {
+            string size = Environment.GetEnvironmentVariable("SCREEN_SIZE");
+            return string.IsNullOrEmpty(size) ? unset : int.Parse(size.Split('x')[part]);
+        }
     }
 
     public enum RuntimePlatform { WindowsEditor, IPhonePlayer, Android }

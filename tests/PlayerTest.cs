@@ -31,7 +31,6 @@ public abstract class PlayerTest : IDisposable
         UnityEngine.Random.InitState(7);
         Host.Print = log.Add;
         Program.Start();
-        Host.Wait(0.1f);
     }
 
     public void Dispose()

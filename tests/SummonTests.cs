@@ -190,6 +190,8 @@ public class SummonTests : PlayerTest
         Assert.False(Active("ToDictionary"));
         float[] rows = { 400, 1148, 1900, 2655, 3400, 4145, 4740 };
         Assert.Equal(rows[SaveData.GetInt("latist_picture", 0) / 6], Find("Contents").transform.localPosition.y);
+        Run("tap CloseDictionaryList");
+        Assert.False(Active("DictionaryList"));
         NoScriptErrors();
     }
 }

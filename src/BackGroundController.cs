@@ -36,10 +36,10 @@ public class BackGroundController : MonoBehaviour {
 			Debug.Log ("復帰");
 
 			string str = PlayerPrefs.GetString ("kariSetTime");
-			System.DateTime kariSetTime = System.DateTime.Parse (str);
 
 			//キャットフラグ有効時
 			if (StatusManager.instance.getKariFlag ()) {
+				System.DateTime kariSetTime = System.DateTime.Parse (str);
 				System.TimeSpan timeSpanFromKariSet = (System.DateTime.Now - kariSetTime);
 				// Reloads Room_01 only after 480 seconds since kariSetTime; CatController waits
 				// 900 seconds instead.

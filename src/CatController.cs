@@ -52,6 +52,8 @@ public class CatController : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		// A room loaded again drops the cats kept from the one before.
+		if (Cats != null) DestroyImmediate (Cats);
 		Cats = GameObject.Find ("Cats");
 		DontDestroyOnLoad (Cats);
 		time = 0;

@@ -157,7 +157,7 @@ public partial class CatDicDetailController : MonoBehaviour {
                 catNo = thisCat.name;
 
                 // ネコ番号文字を切る
-                catNoOnly = catNo.Substring(6);
+                catNoOnly = catNo.Substring(catNo.IndexOf("catdic") + 6);
 
                 getCatDicDetail();
             }

@@ -660,9 +660,8 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
         Text moneyUpText = GameObject.Find("MoneyUpText").GetComponent<Text>();
         //猫レベル＋成長後レベルの金の量
         levelUpText.text = StatusManager.instance.getCurrentCatLevel(thisTag).ToString();
-        // Both values use CatLevel as read before this tap's experience was added. On the first
-        // tap that makes this the old level; in later branches CatLevel is still from earlier in
-        // this method.
+        // Both values use the level after this tap's experience was added.
+        CatLevel = StatusManager.instance.getCurrentCatLevel(thisTag);
         int totalRank = rank + (CatLevel - 1) * 20;
         //猫レベル－１＋ベースレア度の金の量（成長前レベル）
         int preTotalRank = rank + ((CatLevel - 2) * 20);

@@ -7,9 +7,11 @@ public class CircleButton : Button, ICanvasRaycastFilter
 
 	public bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera)
 	{
-		// Accepts a hit only within radius of the button's pivot. The comparison uses screen-point
-		// units directly against transform.position.
-		return Vector2.Distance(sp, transform.position) < radius;
+		// Accepts a hit only within radius of the button's pivot, in the button's own units: the
+		// screen point is taken into its rect through the event camera.
+		Vector2 local;
+		RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform, sp, eventCamera, out local);
+		return local.magnitude < radius;
 	}
 
 

@@ -1055,8 +1055,8 @@ public class DictionaryController : MonoBehaviour
         DictionaryDetail.SetActive(true);
         string node = "DicListNode_1";
         string num = node.Remove(0, 12);
-        // Only Picture[0] is activated. Pictures is not turned on here, so it must already be
-        // active for this picture to be visible.
+        // Only Picture[0] is activated, with the pictures container that shows it.
+        Pictures.SetActive(true);
         Picture[0].SetActive(true);
 
     }

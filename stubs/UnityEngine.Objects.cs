@@ -28,6 +28,7 @@ namespace UnityEngine
 
         /// <summary>Removes the object at the end of the frame, or t seconds later.</summary>
         public static void Destroy(Object obj, float t = 0f) { Engine.QueueDestroy(obj, t); }
+        public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {

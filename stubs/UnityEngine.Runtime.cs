@@ -144,6 +144,16 @@ namespace UnityEngine
         bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera);
     }
 
+    /// <summary>With no renderer, a screen point is a world point, through a camera or not.</summary>
+    public static class RectTransformUtility
+    {
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            localPoint = rect.InverseTransformPoint(screenPoint);
+            return true;
+        }
+    }
+
     public sealed class Camera : Behaviour
     {
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);

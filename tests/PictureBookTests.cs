@@ -62,6 +62,9 @@ public class PictureBookTests : PlayerTest
         Assert.NotNull(Find("DicListNode_3/NewImage(Clone)"));
         Run("tap DicListNode_3", "tap DictionaryDetailCloseButton");
         Assert.DoesNotContain(Find("Pictures").transform.Cast<Transform>(), p => p.gameObject.activeSelf);
+        Get<DictionaryController>("Dictionary").OpenPicture();
+        Assert.True(Active("Picture0"));
+        Run("tap DictionaryDetailCloseButton");
         Run("tap CloseDictionaryList");
         Assert.True(Active("NewIconForMenu"));
         Restart();

@@ -217,6 +217,8 @@ public class RoomTests : PlayerTest
     [Fact]
     public void BackFromTheBackgroundAfterEightMinutesTheRoomReloads()
     {
+        RoomWith(Enumerable.Range(1, 15).ToArray());
+        List<CatTapController> before = Cats();
         Run("tap Karikari");
         GameObject room = Find("CatController"), loading = Find("LoadingImage");
         PlayerPrefs.SetString("kariSetTime", DateTime.Now.AddSeconds(-300).ToString());
@@ -228,6 +230,9 @@ public class RoomTests : PlayerTest
         Assert.True(loading.activeSelf);
         Assert.True(room == null);
         Assert.NotNull(Find("CatController"));
+        Run("wait 0.1");
+        Assert.All(before, c => Assert.True(c == null));
+        Assert.InRange(Cats().Count, 9, 11);
         NoScriptErrors();
     }
 
@@ -367,6 +372,12 @@ public class RoomTests : PlayerTest
         Run("tap ConfigButton 300 300");
         Assert.False(Active("Config"));
         Run("tap ConfigButton");
+        Assert.True(Active("Config"));
+        // Its radius is in its own units: scaled by two, it takes a tap 75 px off its pivot.
+        Run("tap ConfigClose");
+        Find("ConfigButton").transform.localScale = new Vector3(2, 2, 1);
+        Vector3 config = Where("ConfigButton");
+        Run("tap ConfigButton " + (config.x + 75) + " " + config.y);
         Assert.True(Active("Config"));
         // InvisibleGraphic takes the swipe but draws nothing; DragController hears it.
         Assert.Equal(0, Get<InvisibleGraphic>("DragArea").BuildMesh());

@@ -145,7 +145,7 @@ public class CatController : MonoBehaviour {
 			string path = "cat" + ((int)catTag).ToString ("D3");
 
 			GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-			GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+			GameObject gameObject = GameObject.Instantiate (prefab);
 			// Parenting under Cats lets AllDestroy find every spawned cat.
 			gameObject.transform.parent = Cats.transform;
 			objList.Add (gameObject);
@@ -166,7 +166,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 
@@ -193,7 +193,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 				objList.Add (gameObject);
 				randomList.Add (rad);
@@ -215,7 +215,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -237,7 +237,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -260,7 +260,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -284,7 +284,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -308,7 +308,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -332,7 +332,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -356,7 +356,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);
@@ -379,7 +379,7 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab) as GameObject;
+				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
 				objList.Add (gameObject);

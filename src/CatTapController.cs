@@ -402,7 +402,7 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
             //お金（1000円玉）をインスタンス化
             for (int i = 1; i <= num1000; i++)
             {
-                GameObject item1000 = Instantiate(money1000, mPos, Quaternion.identity) as GameObject;
+                GameObject item1000 = Instantiate(money1000, mPos, Quaternion.identity);
                 // Coins and items are parented to the cat, so they move with it and are destroyed
                 // together with it.
                 item1000.transform.parent = Parent.transform;
@@ -410,31 +410,31 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
             //お金（500円玉）をインスタンス化
             for (int i = 1; i <= num500; i++)
             {
-                GameObject item500 = Instantiate(money500, mPos, Quaternion.identity) as GameObject;
+                GameObject item500 = Instantiate(money500, mPos, Quaternion.identity);
                 item500.transform.parent = Parent.transform;
             }
             //お金（100円玉）をインスタンス化
             for (int i = 1; i <= num100; i++)
             {
-                GameObject item100 = Instantiate(money100, mPos, Quaternion.identity) as GameObject;
+                GameObject item100 = Instantiate(money100, mPos, Quaternion.identity);
                 item100.transform.parent = Parent.transform;
             }
             //お金（50円玉）をインスタンス化
             for (int i = 1; i <= num50; i++)
             {
-                GameObject item50 = Instantiate(money50, mPos, Quaternion.identity) as GameObject;
+                GameObject item50 = Instantiate(money50, mPos, Quaternion.identity);
                 item50.transform.parent = Parent.transform;
             }
             //お金（10円玉）をインスタンス化
             for (int i = 1; i <= num10; i++)
             {
-                GameObject item10 = Instantiate(money10, mPos, Quaternion.identity) as GameObject;
+                GameObject item10 = Instantiate(money10, mPos, Quaternion.identity);
                 item10.transform.parent = Parent.transform;
             }
             //お金（1円玉）をインスタンス化
             for (int i = 1; i <= num1; i++)
             {
-                GameObject item1 = Instantiate(money1, mPos, Quaternion.identity) as GameObject;
+                GameObject item1 = Instantiate(money1, mPos, Quaternion.identity);
                 item1.transform.parent = Parent.transform;
             }
             //アイテムをドロップする。
@@ -650,7 +650,7 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
     {
         //レベルアップのポップを出現させる
         GameObject obj = (GameObject)Resources.Load("Prefabs/LevelUpButton");
-        GameObject instantiateObj = Instantiate(obj) as GameObject;
+        GameObject instantiateObj = Instantiate(obj);
         GameObject ui = GameObject.Find("UI");
         instantiateObj.transform.SetParent(ui.transform);
         instantiateObj.transform.localPosition = new Vector3(0, 100, 0);
@@ -685,7 +685,7 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
         //ドロップするアイテムを決定
         var dropItem = ProbabilityCalculator.DetermineFromDict(dropRatioDict);
         //アイテムのインスタンス
-        GameObject item = Instantiate(dropItem, mPos, Quaternion.identity) as GameObject;
+        GameObject item = Instantiate(dropItem, mPos, Quaternion.identity);
         item.transform.parent = Parent.transform;
         //アイテム所持数の計算
         if (dropItem == itemBall)

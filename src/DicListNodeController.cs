@@ -31,13 +31,13 @@ public class DicListNodeController : MonoBehaviour {
 	{
 		//前に選択した背景に戻す
 		btn = gameObject.GetComponent<Button>();
-		(btn).GetComponentInChildren<Image> ().color = new Color (227.0f / 255, 243.0f / 255, 248.0f / 255, 1.0f);
+		btn.GetComponentInChildren<Image> ().color = new Color (227.0f / 255, 243.0f / 255, 248.0f / 255, 1.0f);
 
 		// The saved value defaults to 0, so when nothing is saved the node with PictureNo 0 is
 		// highlighted.
 		if(SaveData.GetInt("latist_picture",0) == PictureNo) {
 			btn = gameObject.GetComponent<Button>();
-			(btn).GetComponentInChildren<Image> ().color = new Color (255.0f / 255, 240.0f / 255, 255.0f / 255, 1.0f);
+			btn.GetComponentInChildren<Image> ().color = new Color (255.0f / 255, 240.0f / 255, 255.0f / 255, 1.0f);
 		}
 
 	}

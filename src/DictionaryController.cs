@@ -56,14 +56,14 @@ public class DictionaryController : MonoBehaviour
             // GameObject.Find only returns active objects, so these lookups must run before the
             // SetActive(false) calls further down hide the list and detail views. A name with no
             // active match leaves a null slot, and checkCatColor then fails on that slot.
-            CatsDic[i] = GameObject.Find(objName) as GameObject;
+            CatsDic[i] = GameObject.Find(objName);
         }
         for (int i = 0; i < 41; i++)
         {
             // These nodes are looked up while the list is still active, for the same reason as
             // above. DicNode[i] must be the object named "DicListNode_i", because
             // OpenDictionaryList searches for badges and medals by that same name.
-            DicNode[i] = GameObject.Find("DicListNode_" + i) as GameObject;
+            DicNode[i] = GameObject.Find("DicListNode_" + i);
         }
 
         //pictureオブジェクト初期化
@@ -137,7 +137,7 @@ public class DictionaryController : MonoBehaviour
 					// match "Resources/Prefabs/NewImageForPic" exactly, or Load returns null and
 					// Instantiate fails.
 					GameObject NewImageForPic = (GameObject)Resources.Load ("Prefabs/NewImageForPic");
-					GameObject NewImage = GameObject.Instantiate (NewImageForPic) as GameObject;
+					GameObject NewImage = GameObject.Instantiate (NewImageForPic);
 					// Passing false keeps the prefab's local layout instead of its world position.
 					// Resetting localPosition to zero then centres the badge on the cat image.
 					NewImage.transform.SetParent (CatsDic[i].transform, false);

@@ -136,7 +136,7 @@ public class SummonButtonController : MonoBehaviour
 	public void PutCoin()
 	{
 		GameObject CoinPrefab = (GameObject)Resources.Load("Prefabs/Coin");
-		GameObject CoinObject = Instantiate(CoinPrefab, new Vector2(0, -1), Quaternion.identity) as GameObject;
+		GameObject CoinObject = Instantiate(CoinPrefab, new Vector2(0, -1), Quaternion.identity);
 		// 破壊命令
 		Destroy(CoinObject, 0.6f);
 		audioSource.PlayOneShot(putMoney);
@@ -169,7 +169,7 @@ public class SummonButtonController : MonoBehaviour
 		int CatId;
 		// ---------- 召喚枠にワクを生成する
 		GameObject prefab10 = (GameObject)Resources.Load("Prefabs/CloseFrameImage");
-		GameObject instance10 = Instantiate(prefab10, new Vector2(0, -3.8f), Quaternion.identity) as GameObject;
+		GameObject instance10 = Instantiate(prefab10, new Vector2(0, -3.8f), Quaternion.identity);
 		// Every summoned object is parented to frame so that the result display holds them all.
 		instance10.transform.parent = frame.transform;
 
@@ -289,7 +289,7 @@ public class SummonButtonController : MonoBehaviour
 		catName += tmp;
 
 		GameObject prefab = (GameObject)Resources.Load("Prefabs/" + catName);
-		GameObject instance = Instantiate(prefab, new Vector2(0, 1), Quaternion.identity) as GameObject;
+		GameObject instance = Instantiate(prefab, new Vector2(0, 1), Quaternion.identity);
 		// The tap handler is switched off so the displayed cat does not react like a cat in the
 		// field.
 		instance.GetComponent<CatTapController>().enabled = false;
@@ -324,31 +324,31 @@ public class SummonButtonController : MonoBehaviour
 		if(CatManager.instance.Rank1CatsList.IndexOf(CatId) >= 0)
 		{
 			GameObject prefab2 = (GameObject)Resources.Load("Prefabs/Star0");
-			GameObject instance2 = Instantiate(prefab2, new Vector2(0.84f, -0.62f), Quaternion.identity) as GameObject; 
+			GameObject instance2 = Instantiate(prefab2, new Vector2(0.84f, -0.62f), Quaternion.identity); 
 			instance2.transform.parent = frame.transform;
 		}
 		if(CatManager.instance.Rank2CatsList.IndexOf (CatId) >= 0)
 		{
 			GameObject prefab3 = (GameObject)Resources.Load("Prefabs/Star1");
-			GameObject instance3 = Instantiate(prefab3, new Vector2(1.0f, -0.62f), Quaternion.identity) as GameObject; 
+			GameObject instance3 = Instantiate(prefab3, new Vector2(1.0f, -0.62f), Quaternion.identity); 
 			instance3.transform.parent = frame.transform;
 		}
 		if(CatManager.instance.Rank3CatsList.IndexOf (CatId) >= 0)
 		{
 			GameObject prefab4 = (GameObject)Resources.Load("Prefabs/Star2");
-			GameObject instance4 = Instantiate(prefab4, new Vector2(1.2f, -0.62f), Quaternion.identity) as GameObject; 
+			GameObject instance4 = Instantiate(prefab4, new Vector2(1.2f, -0.62f), Quaternion.identity); 
 			instance4.transform.parent = frame.transform;
 		}
 		if(CatManager.instance.Rank4CatsList.IndexOf (CatId) >= 0)
 		{
 			GameObject prefab5 = (GameObject)Resources.Load("Prefabs/Star3");
-			GameObject instance5 = Instantiate(prefab5, new Vector2(1.4f, -0.62f), Quaternion.identity) as GameObject; 
+			GameObject instance5 = Instantiate(prefab5, new Vector2(1.4f, -0.62f), Quaternion.identity); 
 			instance5.transform.parent = frame.transform;
 		}
 		if(CatManager.instance.Rank5CatsList.IndexOf (CatId) >= 0)
 		{
 			GameObject prefab6 = (GameObject)Resources.Load("Prefabs/Star4");
-			GameObject instance6 = Instantiate(prefab6, new Vector2(1.6f, -0.62f), Quaternion.identity) as GameObject; 
+			GameObject instance6 = Instantiate(prefab6, new Vector2(1.6f, -0.62f), Quaternion.identity); 
 			instance6.transform.parent = frame.transform;
 		}
 
@@ -648,7 +648,7 @@ public class SummonButtonController : MonoBehaviour
 	{
 		// ---------- UIの下に生成する
 		GameObject prefab = (GameObject)Resources.Load("Prefabs/ItemInfoPanel");
-		GameObject instance = Instantiate(prefab)as GameObject;
+		GameObject instance = Instantiate(prefab);
 		GameObject UI = GameObject.Find ("UI");
 		// Attaches the panel to the object named "UI"; Find returns null if no such active object
 		// exists, and the next line would then throw.

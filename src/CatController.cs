@@ -169,10 +169,6 @@ public class CatController : MonoBehaviour {
 				GameObject gameObject = GameObject.Instantiate (prefab);
 				gameObject.transform.parent = Cats.transform;
 
-
-				CatTapController catTapController = gameObject.GetComponent<CatTapController> ();
-				int locationNo = catTapController.locationNo;
-
 				objList.Add (gameObject);
 				randomList.Add (rad);
 

@@ -67,10 +67,9 @@ public class CofigController : MonoBehaviour
 
     public void GoToReview()
     {
-        string url = string.Empty;
         // Only the Android link is used here. An empty or unset URL does nothing instead of
         // opening a blank page.
-        url = androidURL;
+        string url = androidURL;
 
         if (!string.IsNullOrEmpty(url))
         {
@@ -80,8 +79,7 @@ public class CofigController : MonoBehaviour
 
     public void GoToDevPage()
     {
-        string url = string.Empty;
-        url = androidDevelopperURL;
+        string url = androidDevelopperURL;
 
         if (!string.IsNullOrEmpty(url))
         {

@@ -52,8 +52,7 @@ public class DicListNodeController : MonoBehaviour {
 	/// </summary>
 	public void openPicture() {
 		//-----------DEBUG------------ START
-        string name = this.gameObject.name;
-        Debug.Log(name);
+        Debug.Log(this.gameObject.name);
 		//-----------DEBUG------------ END
 		Dictionary.GetComponent<DictionaryController> ().checkCatColor ();
 		Dictionary.GetComponent<DictionaryController> ().OpenDictionaryDetail ();

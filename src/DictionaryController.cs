@@ -51,8 +51,7 @@ public class DictionaryController : MonoBehaviour
         // "catdic205".
         for (int i = 1; i < 206; i++) {		// 1字までCatDic[0]が空になるようにする
             string catdic = "catdic";
-            int x = i;
-            string objName = catdic + x.ToString("D3");
+            string objName = catdic + i.ToString("D3");
             // GameObject.Find only returns active objects, so these lookups must run before the
             // SetActive(false) calls further down hide the list and detail views. A name with no
             // active match leaves a null slot, and checkCatColor then fails on that slot.
@@ -1053,8 +1052,6 @@ public class DictionaryController : MonoBehaviour
     public void OpenPicture()
     {
         DictionaryDetail.SetActive(true);
-        string node = "DicListNode_1";
-        string num = node.Remove(0, 12);
         // Only Picture[0] is activated, with the pictures container that shows it.
         Pictures.SetActive(true);
         Picture[0].SetActive(true);

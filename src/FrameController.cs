@@ -63,9 +63,7 @@ public class FrameController : MonoBehaviour, IPointerClickHandler {
 			// disturbed.
 			Destroy(childTransform.gameObject);
 		}
-		int num = StatusManager.instance.getCurrentMoney ();
-
-		if (num < 300) {
+		if (StatusManager.instance.getCurrentMoney () < 300) {
 			SummonButtonCant.SetActive(true);
 		}
 

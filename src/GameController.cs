@@ -35,7 +35,7 @@ public class GameController : MonoBehaviour
         // "Prefabs/cat007".
         String catName = "cat" + ((int)catTag).ToString("D3");
         GameObject newCat = (GameObject)Resources.Load("Prefabs/" + catName);
-        GameObject cat1=Instantiate(newCat, new Vector3(UnityEngine.Random.Range(-2.0f, 2.0f), UnityEngine.Random.Range(-2.0f, 2.0f), 0), Quaternion.identity);
+        Instantiate(newCat, new Vector3(UnityEngine.Random.Range(-2.0f, 2.0f), UnityEngine.Random.Range(-2.0f, 2.0f), 0), Quaternion.identity);
     }
 
     // Update is called once per frame

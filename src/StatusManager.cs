@@ -99,8 +99,7 @@ public class StatusManager : MonoBehaviour {
 	}
 
 	public int getCurrentExp(CatManager.CatTag ctag){
-		int c = SaveData.GetInt (this.GetType ().FullName + "current_cat_exp" + ctag, 0);
-		return c;
+		return SaveData.GetInt (this.GetType ().FullName + "current_cat_exp" + ctag, 0);
 	}
 	/// <summary>
 	/// A cat levels at 30 or more, and the remainder is dropped. For example, 28 + 5 = 33 gives one

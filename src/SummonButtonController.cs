@@ -270,20 +270,19 @@ public class SummonButtonController : MonoBehaviour
 		// ---------- ワクの数字を設定
 		string catName = "cat";
 		string tmp;
-		int num = CatId;
 		// Pads the id to three digits so it matches the prefab names: 7 becomes "007" and 42
 		// becomes "042", while 123 and larger ids pass through unchanged. The same padding is
 		// repeated below for the enum tag name, so both must stay in step.
-		switch(num.ToString ().Length)
+		switch(CatId.ToString ().Length)
 		{
 		case 1:
-			tmp = "00" + num;
+			tmp = "00" + CatId;
 			break;
 		case 2:
-			tmp = "0" + num;
+			tmp = "0" + CatId;
 			break;
 		default:
-			tmp = "" + num;
+			tmp = "" + CatId;
 			break;
 		}
 		catName += tmp;
@@ -298,17 +297,16 @@ public class SummonButtonController : MonoBehaviour
 		// ---------- 紹介をしていなければ仲間になる
 		string tmpCatTag = "Tag_";
 		string tmpCatTag2;
-		int num2 = CatId;
-		switch(num2.ToString ().Length)
+		switch(CatId.ToString ().Length)
 		{
 		case 1:
-			tmpCatTag2 = "00" + num2;
+			tmpCatTag2 = "00" + CatId;
 			break;
 		case 2:
-			tmpCatTag2 = "0" + num2;
+			tmpCatTag2 = "0" + CatId;
 			break;
 		default:
-			tmpCatTag2 = "" + num2;
+			tmpCatTag2 = "" + CatId;
 			break;
 		}
 		tmpCatTag += tmpCatTag2;
@@ -361,12 +359,9 @@ public class SummonButtonController : MonoBehaviour
 
 			// ---------- new をチェック
 			StatusManager.instance.setNewFlag(CatTagNum);
-			bool getFlag = StatusManager.instance.getNewFlag(CatTagNum);
-			string str = getFlag.ToString();
 
 			// ---------- NewFlagListの追加処理
 			CatManager.instance.addNewFlag(CatTagNum);
-			List<CatManager.CatTag> newFlagList = CatManager.instance.getNewFlagList();
 
 			// ---------- 新規文章
 			audioSource.PlayOneShot(summonNewCat);

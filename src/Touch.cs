@@ -35,9 +35,7 @@ public class Touch : MonoBehaviour {
 			
 			if(hit2d.collider)
 			{
-				string name;
-				name = hit2d.collider.gameObject.name;
-				Debug.Log(name);
+				Debug.Log(hit2d.collider.gameObject.name);
 			}
 		}
 	}

@@ -145,10 +145,10 @@ public class CatController : MonoBehaviour {
 			string path = "cat" + ((int)catTag).ToString ("D3");
 
 			GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-			GameObject gameObject = GameObject.Instantiate (prefab);
+			GameObject cat = GameObject.Instantiate (prefab);
 			// Parenting under Cats lets AllDestroy find every spawned cat.
-			gameObject.transform.parent = Cats.transform;
-			objList.Add (gameObject);
+			cat.transform.parent = Cats.transform;
+			objList.Add (cat);
 			randomList.Add (rad);
 		} else if (catTagsList.Count == 2) {
 			while (true) {
@@ -166,10 +166,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 2)
@@ -189,9 +189,9 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
-				objList.Add (gameObject);
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 3)
@@ -211,10 +211,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 4)
@@ -233,10 +233,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 				if (count >= 5) {
 					break;
@@ -256,10 +256,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 6) {
@@ -280,10 +280,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 7) {
@@ -304,10 +304,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 8) {
@@ -328,10 +328,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 9) {
@@ -352,10 +352,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 
 				if (count >= 10) {
@@ -375,10 +375,10 @@ public class CatController : MonoBehaviour {
 				string path = "cat" + ((int)catTag).ToString ("D3");
 
 				GameObject prefab = (GameObject)Resources.Load ("Prefabs/" + path);
-				GameObject gameObject = GameObject.Instantiate (prefab);
-				gameObject.transform.parent = Cats.transform;
+				GameObject cat = GameObject.Instantiate (prefab);
+				cat.transform.parent = Cats.transform;
 
-				objList.Add (gameObject);
+				objList.Add (cat);
 				randomList.Add (rad);
 				if (count >= 11) {
 					break;

@@ -130,18 +130,18 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
         SaveData.Remove(CatName);
 
         UnityEngine.SceneManagement.Scene scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene();
-        SpriteRenderer med = GetComponent<SpriteRenderer>();
+        SpriteRenderer spriteRenderer = GetComponent<SpriteRenderer>();
         // Cats listed here draw on a layer behind the background in Room_01. In any scene other
         // than Room_01 or Summon, the sorting layer is left as it is.
         if (scene.name == "Room_01") {
             if (CatName=="cat123(Clone)" || CatName == "cat130(Clone)" || CatName == "cat154(Clone)" || CatName == "cat155(Clone)" || CatName == "cat201(Clone)")
                 {
-                med.sortingLayerName = "cats_behindbg";
+                spriteRenderer.sortingLayerName = "cats_behindbg";
             } else {
-                med.sortingLayerName = "cats";
+                spriteRenderer.sortingLayerName = "cats";
             }
         } else if (scene.name == "Summon") {
-            med.sortingLayerName = "summon_materials";
+            spriteRenderer.sortingLayerName = "summon_materials";
         }
         
     }
@@ -158,9 +158,7 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
         money500 = (GameObject)Resources.Load("Prefabs/money500");
         money1000 = (GameObject)Resources.Load("Prefabs/money1000");
         
-        // This local shadows the field count. The retry counter here never touches the tap
-        // counter.
-        int count = 0;
+        int retryCount = 0;
         while (true)
         {
             // Throws if locationList is empty, because Random.Range(0, 0) returns 0 and index 0
@@ -226,10 +224,10 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
             {
                 break;
             }
-            // After 21 failed picks (count 0 through 20) the cat is destroyed instead of
+            // After 21 failed picks (retryCount 0 through 20) the cat is destroyed instead of
             // overlapping another cat.
-            count++;
-            if (count>20)
+            retryCount++;
+            if (retryCount>20)
             {
                 Destroy(this.gameObject);
                 // The break is needed because Destroy takes effect at end of frame and would not
@@ -277,9 +275,9 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
             //その場でちょっとジャンプ
             case AnimeType.Jump:
                 iTween.MoveBy(this.gameObject, iTween.Hash("x", 0f, "y", 0.3f, "z", 0f, "time", 0.3f, "easetype", iTween.EaseType.easeOutQuad));
-                // Moji0End moves the cat back down 0.3 after the upward 0.3 jump finishes,
+                // JumpEnd moves the cat back down 0.3 after the upward 0.3 jump finishes,
                 // returning it to its original height.
-                Invoke("Moji0End",(0.3f));
+                Invoke("JumpEnd",0.3f);
                 break;
         }
     }
@@ -642,7 +640,7 @@ public class CatTapController : MonoBehaviour, IPointerClickHandler
         }
 
     }
-    void Moji0End()
+    void JumpEnd()
     {
         iTween.MoveBy(this.gameObject, iTween.Hash("x", 0f, "y", -0.3f, "z", 0f, "time", 0.3f, "easetype", iTween.EaseType.easeOutQuad));
     }

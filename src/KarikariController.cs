@@ -23,16 +23,16 @@ public class KarikariController : MonoBehaviour,IPointerClickHandler
             if (StatusManager.instance.getKariFlag())
             {
                 // Expects Plate to have at least three entries; fewer throws an index error.
-                for (int num=0;num<3;num++)
+                for (int i=0;i<3;i++)
                 {
-                    Plate[num].GetComponent<SpriteRenderer>().sprite=karikariPlate;
+                    Plate[i].GetComponent<SpriteRenderer>().sprite=karikariPlate;
                 }
             }
             else if(!StatusManager.instance.getKariFlag())
             {
-                 for (int num=0;num<3;num++)
+                 for (int i=0;i<3;i++)
                         {
-                            Plate[num].GetComponent<SpriteRenderer>().sprite=emptyPlate;
+                            Plate[i].GetComponent<SpriteRenderer>().sprite=emptyPlate;
                         }
             }
         }
